@@ -1,0 +1,8 @@
+using Ice.Lib.Framework;
+
+namespace Erp.UI.Rpt.ARCashRcptEdit
+{
+	public partial class FilterPanel
+	{
+    }
+}
