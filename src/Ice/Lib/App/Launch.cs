@@ -1,7 +1,6 @@
 namespace Ice.Lib.App {
     using Ice.Lib;
     using Ice.Lib.Framework;
-    using Ice.Lib.Customization;
 
     public class Launch : EpiBaseLaunch {
 

@@ -8,8 +8,6 @@ using Erp.UI.Rpt.ARCashRcptEdit;
 
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
-using Ice.Lib.Customization;
-using Ice.Lib.ExtendedProperties;
 using Infragistics.Win.UltraWinGrid;
 
 #endregion

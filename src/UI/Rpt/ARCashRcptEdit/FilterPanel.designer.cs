@@ -1,4 +1,5 @@
 using System;
+using Ice.Lib.Framework;
 
 namespace Erp.UI.Rpt.ARCashRcptEdit
 {

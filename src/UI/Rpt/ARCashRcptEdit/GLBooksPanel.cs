@@ -9,8 +9,6 @@ using Erp.UI.Rpt.ARCashRcptEdit;
 
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
-using Ice.Lib.Customization;
-using Ice.Lib.ExtendedProperties;
 using Infragistics.Win.UltraWinGrid;
 
 using Erp.BO;

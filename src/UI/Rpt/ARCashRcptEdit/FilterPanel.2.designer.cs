@@ -1,8 +1,0 @@
-using Ice.Lib.Framework;
-
-namespace Erp.UI.Rpt.ARCashRcptEdit
-{
-	public partial class FilterPanel
-	{
-    }
-}
