@@ -76,9 +76,7 @@ namespace Tests
 
         public static System.Collections.Generic.IEnumerable<ToolStripItem> Items(Form form)
         {
-            return form.Controls.Find("", true).Length >= 0
-                ? All(form).OfType<ToolStrip>().SelectMany(s => Flatten(s.Items.Cast<ToolStripItem>()))
-                : null;
+            return All(form).OfType<ToolStrip>().SelectMany(s => Flatten(s.Items.Cast<ToolStripItem>()));
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control root)

@@ -14,7 +14,7 @@ namespace Erp.UI.Rpt.ARCashRcptEdit
 {
    /// <summary>
    /// Report settings transaction. It keeps the selected GL books in its own dataset and writes
-   /// them into the report parameters as BookIDList before every run, agent submit or task save.
+   /// them into the report parameters as BookIDList before every run, agent submit, defaults save or task save.
    /// </summary>
    public class Transaction : EpiReportTransaction
     {
@@ -154,6 +154,11 @@ namespace Erp.UI.Rpt.ARCashRcptEdit
         protected override void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
         {
             adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            // The task's BookIDList is loaded into the book list, as for defaults and process tasks.
+            if (ReportParmsView.dataView.Count > 0)
+            {
+                this.loadParms();
+            }
         }
 
         /// <summary>
@@ -199,6 +204,7 @@ namespace Erp.UI.Rpt.ARCashRcptEdit
         /// <returns></returns>
         protected override bool adapterSaveDefaults()
         {
+            preSubmit();
             return adapter.SaveDefaults();
         }
 

@@ -104,6 +104,13 @@ namespace Ice.Lib.Framework
         internal void Bind(EpiDataView view, Action madeCurrent)
         {
             DataSource = view.dataView;
+            view.EpiViewNotification += (v, args) =>
+            {
+                if (view.HasRow && Grid.CurrentCell != null && Grid.CurrentCell.RowIndex != view.Row && view.Row < Grid.Rows.Count)
+                {
+                    Grid.CurrentCell = Grid.Rows[view.Row].Cells[Grid.CurrentCell.ColumnIndex];
+                }
+            };
             Grid.CurrentCellChanged += (s, e) =>
             {
                 if (Grid.CurrentCell == null) return;

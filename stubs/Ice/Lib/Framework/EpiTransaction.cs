@@ -253,11 +253,13 @@ namespace Ice.Lib.Framework
             NotifyAll();
         }
 
-        /// <summary>Drops the pending edit of the current row of the current view.</summary>
+        /// <summary>Drops the pending edit, or the changes, of the current row of the current view.</summary>
         public void Undo()
         {
             if (currentView == null || !currentView.HasRow) return;
-            currentView.dataView[currentView.Row].CancelEdit();
+            DataRowView row = currentView.dataView[currentView.Row];
+            if (row.IsEdit || row.IsNew) row.CancelEdit();
+            else if (row.Row.RowState == DataRowState.Modified) row.Row.RejectChanges();
             NotifyAll();
         }
 

@@ -1,0 +1,95 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    public class BookTests
+    {
+        [Fact]
+        public void TheSearchFillsTheGridWithTheChosenBooksAndACancelledOneChangesNothing()
+        {
+            using (var ui = new Ui())
+            {
+                var form = ui.Open();
+                Ui.PickBooks(form, "MAIN", "O'NEIL");
+                Assert.Equal(new[] { "MAIN|Main Book", "O'NEIL|O'Neil Subsidiary Book" }, Ui.Books(form).Cast<System.Data.DataRowView>().Select(r => r["BookID"] + "|" + r["Description"]));
+                Assert.Equal(2, Ui.Rows(form).Rows.Count);
+                Assert.Equal("Some Selected", Ui.Detail(form).txtBooks.Text);
+                Ui.PickBooks(form);
+                Assert.Equal(2, Ui.Books(form).Count);
+            }
+        }
+
+        [Fact]
+        public void NewGivesABlankRowOnlyOnTheBooksSheetAndTheGridAddsOneToo()
+        {
+            using (var ui = new Ui())
+            {
+                var form = ui.Open();
+                Ui.Tool(form, "NewTool");
+                Assert.Equal(0, Ui.Books(form).Count);
+                Ui.Sheet(form, "filter");
+                Ui.Tool(form, "NewTool");
+                Assert.Equal(1, Ui.Books(form).Count);
+                Assert.Equal("", Ui.Books(form)[0]["BookID"]);
+                Ui.Type(form, 0, "BookID", "TAX");
+                Ui.Find<Button>(Ui.Grid(form), "addNewBox").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(new[] { "TAX", "" }, Ui.Books(form).Cast<System.Data.DataRowView>().Select(r => r["BookID"]));
+            }
+        }
+
+        [Fact]
+        public void AKnownIDFillsTheRowAnUnknownOneIsRefusedAndABlankOneIsAllowed()
+        {
+            using (var ui = new Ui())
+            {
+                var form = ui.Open();
+                Ui.Sheet(form, "filter");
+                Ui.Tool(form, "NewTool");
+                Ui.Type(form, 0, "BookID", "O'NEIL");
+                Assert.Equal("O'Neil Subsidiary Book", Ui.Books(form)[0]["Description"]);
+                Assert.Equal("GBP", Ui.Books(form)[0]["CurrencyCode"]);
+                Ui.Type(form, 0, "BookID", "NOPE");
+                Assert.Equal("O'NEIL", Ui.Books(form)[0]["BookID"]);
+                Assert.Equal("O'NEIL", Ui.Rows(form).Rows[0].Cells["BookID"].Value);
+                Ui.Type(form, 0, "BookID", "");
+                Assert.Equal("", Ui.Books(form)[0]["BookID"]);
+            }
+        }
+
+        [Fact]
+        public void DeleteKeyAndDeleteToolRemoveTheCurrentRowAndTheBooksTextFollows()
+        {
+            using (var ui = new Ui())
+            {
+                var form = ui.Open();
+                Ui.PickBooks(form, "MAIN", "TAX");
+                var rows = Ui.Rows(form);
+                rows.CurrentCell = rows.Rows[0].Cells["BookID"];
+                rows.Rows[0].Selected = true;
+                Ui.Key(rows, Keys.Delete);
+                Assert.Equal(new[] { "TAX" }, Ui.Books(form).Cast<System.Data.DataRowView>().Select(r => r["BookID"]));
+                Assert.Equal("Some Selected", Ui.Detail(form).txtBooks.Text);
+                Ui.Tool(form, "DeleteTool");
+                Assert.Equal(0, Ui.Books(form).Count);
+                Assert.Equal("All Selected", Ui.Detail(form).txtBooks.Text);
+            }
+        }
+
+        [Fact]
+        public void EscapeUndoesThePendingEditOfTheRow()
+        {
+            using (var ui = new Ui())
+            {
+                var form = ui.Open();
+                Ui.PickBooks(form, "MAIN");
+                Ui.Type(form, 0, "Description", "Changed");
+                Assert.Equal("Changed", Ui.Books(form)[0]["Description"]);
+                Ui.Key(Ui.Rows(form), Keys.Escape);
+                Assert.Equal("Main Book", Ui.Books(form)[0]["Description"]);
+            }
+        }
+    }
+}
