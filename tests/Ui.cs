@@ -114,9 +114,10 @@ namespace Tests
             Application.DoEvents();
         }
 
+        /// <summary>Presses the key in the control, as the keyboard does.</summary>
         public static void Key(Control control, Keys key)
         {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
+            control.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new Message(), key });
             Application.DoEvents();
         }
 

@@ -83,17 +83,19 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGrid : UserControl, ISupportInitialize
     {
-        protected readonly DataGridView Grid = new DataGridView
+        protected readonly DataGridView Grid = new RowsView
         {
             Dock = DockStyle.Fill,
             AllowUserToAddRows = false,
             AllowUserToDeleteRows = false,
+            EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2,
             Name = "rows"
         };
         private readonly Button addNewBox = new Button { Dock = DockStyle.Bottom, Name = "addNewBox" };
 
         public UltraGrid()
         {
+            ((RowsView)Grid).Owner = this;
             Controls.Add(Grid);
             Controls.Add(addNewBox);
             Grid.DataBindingComplete += (s, e) => HideColumns();
@@ -130,10 +132,26 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (!e.Handled && e.KeyCode == Keys.Delete && !Grid.IsCurrentCellInEditMode)
+            if (!e.Handled && e.KeyCode == Keys.Delete)
             {
                 DeleteSelectedRows();
                 e.Handled = true;
+            }
+        }
+
+        /// <summary>Hands Delete and Escape outside a cell edit to the grid before the rows' own key handling.</summary>
+        private sealed class RowsView : DataGridView
+        {
+            internal UltraGrid Owner;
+
+            protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+            {
+                if ((keyData == Keys.Delete || keyData == Keys.Escape) && !IsCurrentCellInEditMode)
+                {
+                    Owner.OnKeyDown(new KeyEventArgs(keyData));
+                    return true;
+                }
+                return base.ProcessCmdKey(ref msg, keyData);
             }
         }
 
@@ -149,6 +167,8 @@ namespace Infragistics.Win.UltraWinGrid
             var rows = Grid.SelectedRows.Cast<DataGridViewRow>().ToList();
             if (rows.Count == 0 && Grid.CurrentRow != null) rows.Add(Grid.CurrentRow);
             if (rows.Count == 0) return;
+            // The first selected row becomes the active row, as a click on its header makes it.
+            if (Grid.CurrentCell != null && Grid.CurrentCell.RowIndex != rows[0].Index) Grid.CurrentCell = rows[0].Cells[Grid.CurrentCell.ColumnIndex];
             var args = new BeforeRowsDeletedEventArgs();
             BeforeRowsDeleted?.Invoke(this, args);
             if (args.Cancel) return;

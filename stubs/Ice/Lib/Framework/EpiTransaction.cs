@@ -239,8 +239,8 @@ namespace Ice.Lib.Framework
         public void GetNewRecord(string viewName)
         {
             EpiDataView view = EpiDataViews[viewName];
-            DataRowView row = view.dataView.AddNew();
-            row.EndEdit();
+            DataTable table = view.dataView.Table;
+            table.Rows.Add(table.NewRow());
             currentView = view;
             view.Row = view.dataView.Count - 1;
             NotifyAll();
