@@ -28,10 +28,10 @@ namespace Tests
             {
                 var form = ui.Open();
                 Ui.Tool(form, "NewTool");
-                Assert.Equal(0, Ui.Books(form).Count);
+                Assert.Empty(Ui.Books(form));
                 Ui.Sheet(form, "filter");
                 Ui.Tool(form, "NewTool");
-                Assert.Equal(1, Ui.Books(form).Count);
+                Assert.Single(Ui.Books(form));
                 Assert.Equal("", Ui.Books(form)[0]["BookID"]);
                 Ui.Type(form, 0, "BookID", "TAX");
                 Ui.Find<Button>(Ui.Grid(form), "addNewBox").PerformClick();
@@ -73,7 +73,7 @@ namespace Tests
                 Assert.Equal(new[] { "TAX" }, Ui.Books(form).Cast<System.Data.DataRowView>().Select(r => r["BookID"]));
                 Assert.Equal("Some Selected", Ui.Detail(form).txtBooks.Text);
                 Ui.Tool(form, "DeleteTool");
-                Assert.Equal(0, Ui.Books(form).Count);
+                Assert.Empty(Ui.Books(form));
                 Assert.Equal("All Selected", Ui.Detail(form).txtBooks.Text);
             }
         }

@@ -82,7 +82,7 @@ namespace Tests
                 var args = new ProcessArgs { processCompany = "MAIN", processSystemCode = "ERP", processID = "MONTHEND", taskNum = 3, ValueIn = "G2" };
                 var form = ui.Open(args);
                 Assert.Equal("G2", Ui.Param(form)["CurrentGroupID"]);
-                Assert.Equal(0, Ui.Books(form).Count);
+                Assert.Empty(Ui.Books(form));
                 Ui.Find<TextBox>(form, "txtUser").Text = "process";
                 Ui.PickBooks(form, "REPORTING");
                 Ui.Tool(form, "ProcessTool");
