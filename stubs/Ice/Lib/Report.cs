@@ -58,19 +58,23 @@ namespace Ice.Lib.Report
 
         public void GetNewParameters() { Call(() => adapterGetNewParameters()); }
 
-        public string GetRptArchiveList()
+        /// <summary>A list read from the server changes no data, so no view is told.</summary>
+        private static string Read(Func<string> call)
         {
-            string list = "";
-            Call(() => list = adapterGetRptArchiveList());
-            return list;
+            try
+            {
+                return call();
+            }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+                return "";
+            }
         }
 
-        public string GetTokenList(string tokenDataType)
-        {
-            string list = "";
-            Call(() => list = adapterGetTokenList(tokenDataType));
-            return list;
-        }
+        public string GetRptArchiveList() { return Read(adapterGetRptArchiveList); }
+
+        public string GetTokenList(string tokenDataType) { return Read(() => adapterGetTokenList(tokenDataType)); }
 
         public void RunDirect(string action) { RunDirect(action, "Server"); }
 
