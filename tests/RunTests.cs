@@ -102,7 +102,7 @@ namespace Tests
                 Assert.True(Ui.Find<CheckBox>(form, "chkRecurring").Checked);
                 Assert.Equal("nightly", Ui.Find<TextBox>(form, "txtUser").Text);
                 Assert.Equal("G7", Ui.Param(form)["CurrentGroupID"]);
-                Assert.Equal(new[] { "TAX", "O'NEIL" }, Ui.Books(form).Cast<System.Data.DataRowView>().Select(r => r["BookID"]));
+                Assert.Equal(new[] { "O'NEIL", "TAX" }, Ui.Books(form).Cast<System.Data.DataRowView>().Select(r => r["BookID"]));
                 Assert.Equal("Some Selected", Ui.Detail(form).txtBooks.Text);
             }
         }

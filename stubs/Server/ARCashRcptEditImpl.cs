@@ -40,7 +40,7 @@ namespace Erp.Proxy.Rpt
 
         public string GetTokenList(string tokenDataType)
         {
-            return string.Join("~", Seed.Table("Token").Select("Type = '" + tokenDataType.Replace("'", "''") + "'").Select(r => r["Text"]));
+            return string.Join("~", Seed.Table("Token").Rows.Cast<DataRow>().Where(r => r["Type"].ToString() == tokenDataType).Select(r => r["Text"]));
         }
 
         public string GetRptArchiveList()

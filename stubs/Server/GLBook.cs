@@ -12,12 +12,12 @@ namespace Erp.Proxy.BO
     {
         public GLBookImpl(Session session) { }
 
-        /// <summary>The books that fit the where clause, an expression on the list's columns.</summary>
+        /// <summary>The books that fit the where clause, an expression on the list's columns, in BookID order.</summary>
         public GLBookListDataSet GetList(string whereClause)
         {
             var list = new GLBookListDataSet();
             DataTable books = Seed.Table("GLBook");
-            foreach (DataRow book in books.Select(whereClause))
+            foreach (DataRow book in books.Select(whereClause, "BookID"))
             {
                 DataRow row = list.GLBookList.NewRow();
                 foreach (DataColumn column in books.Columns) row[column.ColumnName] = book[column];
