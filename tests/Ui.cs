@@ -37,6 +37,10 @@ namespace Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
             Console.SetError(stderr);
+            // libgdiplus frees fonts unsafely from the finalizer thread while the UI thread draws, so the
+            // closed forms' fonts are finalized here while this thread waits.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             if (Directory.Exists(Server)) Directory.Delete(Server, true);
         }
 
