@@ -67,14 +67,19 @@ namespace Tests
                 var form = ui.Open();
                 Ui.PickBooks(form, "MAIN", "TAX");
                 var rows = Ui.Rows(form);
-                rows.CurrentCell = rows.Rows[0].Cells["BookID"];
-                rows.Rows[0].Selected = true;
-                Ui.Key(rows, Keys.Delete);
+                Ui.Click(rows, rows.RowHeadersWidth / 2, rows.ColumnHeadersHeight + rows.Rows[0].Height / 2);
+                Ui.Key(Ui.Focused(form), Keys.Delete);
                 Assert.Equal(new[] { "TAX" }, Ui.Books(form).Cast<System.Data.DataRowView>().Select(r => r["BookID"]));
                 Assert.Equal("Some Selected", Ui.Detail(form).txtBooks.Text);
                 Ui.Tool(form, "DeleteTool");
                 Assert.Empty(Ui.Books(form));
                 Assert.Equal("All Selected", Ui.Detail(form).txtBooks.Text);
+
+                // Four rows don't fit: the grid scrolls to the last, and scrolls back when one goes.
+                Ui.PickBooks(form, "MAIN", "O'NEIL", "REPORTING", "TAX");
+                Assert.True(rows.Controls.OfType<VScrollBar>().Single().Visible);
+                Ui.Tool(form, "DeleteTool");
+                Assert.Equal(0, rows.HitTest(rows.RowHeadersWidth + 5, rows.ColumnHeadersHeight + 2).RowIndex);
             }
         }
 

@@ -16,7 +16,8 @@ namespace Tests
                 var form = ui.Open();
                 Ui.Find<TextBox>(form, "txtUser").Text = "month end";
                 Ui.Choose(Ui.Detail(form).cboStyle, 2);
-                Ui.Choose(Ui.Detail(form).cboArchive, 7);
+                Ui.Char(Ui.Detail(form).cboArchive, 'o');
+                Ui.Char(Ui.Detail(form).cboArchive, 'o');
                 Ui.PickBooks(form, "MAIN", "O'NEIL");
                 Ui.Tool(form, "PrintTool");
                 string report = ui.Report();
@@ -66,7 +67,8 @@ namespace Tests
             {
                 var form = ui.Open();
                 var recurring = Ui.Find<CheckBox>(form, "chkRecurring");
-                Ui.Choose(Ui.Detail(form).cboSchedule, 1L);
+                Ui.Key(Ui.Detail(form).cboSchedule, Keys.Down);
+                Assert.Equal(1L, Ui.Param(form)["AgentSchedNum"]);
                 Assert.True(recurring.Enabled);
                 recurring.Checked = true;
                 Assert.Equal(true, Ui.Param(form)["RecurringTask"]);

@@ -121,7 +121,28 @@ namespace Tests
         /// <summary>Presses the key in the control, as the keyboard does.</summary>
         public static void Key(Control control, Keys key)
         {
-            control.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new Message(), key });
+            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref message)) Send(control, message);
+            Application.DoEvents();
+        }
+
+        /// <summary>Types the character in the control, as the keyboard does.</summary>
+        public static void Char(Control control, char c) { Send(control, Message.Create(control.Handle, 0x102, (IntPtr)c, IntPtr.Zero)); }
+
+        /// <summary>Clicks the control at that point with the left mouse button, as the mouse does.</summary>
+        public static void Click(Control control, int x, int y)
+        {
+            var point = (IntPtr)((y << 16) | x);
+            Send(control, Message.Create(control.Handle, 0x201, (IntPtr)1, point));
+            Send(control, Message.Create(control.Handle, 0x202, IntPtr.Zero, point));
+        }
+
+        /// <summary>The control that has the keyboard.</summary>
+        public static Control Focused(Control root) { return All(root).FirstOrDefault(c => c.Focused); }
+
+        private static void Send(Control control, Message message)
+        {
+            control.GetType().GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message });
             Application.DoEvents();
         }
 

@@ -106,6 +106,17 @@ namespace Infragistics.Win.UltraWinGrid
                 Grid.CancelEdit();
             };
             Grid.KeyDown += (s, e) => OnKeyDown(e);
+            // A click, on a row header too, gives the grid the keyboard, though its form was not active yet.
+            Grid.MouseUp += (s, e) => { if (!Grid.ContainsFocus) Grid.Focus(); };
+            // The DataGridView keeps its first shown row when rows go, hiding the rows above it that now fit: going to the
+            // first row scrolls back to the top, and going back to the current row shows as many rows as fit up to it.
+            Grid.RowsRemoved += (s, e) =>
+            {
+                DataGridViewCell current = Grid.CurrentCell;
+                if (current == null) return;
+                Grid.CurrentCell = Grid.Rows[0].Cells[current.ColumnIndex];
+                Grid.CurrentCell = current;
+            };
             addNewBox.Click += (s, e) => AddNew();
         }
 
@@ -212,5 +223,20 @@ namespace Infragistics.Win.UltraWinGrid
 
         void ISupportInitialize.BeginInit() { BeginUpdate(); }
         void ISupportInitialize.EndInit() { EndUpdate(); }
+
+        // The ComboBox commits a pick of the mouse only: a pick by arrow keys or by typing ahead is committed here.
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            int before = SelectedIndex;
+            base.OnKeyDown(e);
+            if (SelectedIndex != before) OnSelectionChangeCommitted(EventArgs.Empty);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            int before = SelectedIndex;
+            base.OnKeyPress(e);
+            if (SelectedIndex != before) OnSelectionChangeCommitted(EventArgs.Empty);
+        }
     }
 }
