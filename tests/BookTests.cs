@@ -41,6 +41,34 @@ namespace Tests
         }
 
         [Fact]
+        public void ASecondAddNewWhileABlankRowIsThereShowsTheErrorAndTheFormGoesOn()
+        {
+            using (var ui = new Ui())
+            {
+                string[] books = null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    timer.Dispose();
+                    var form = Application.OpenForms.OfType<Erp.UI.Rpt.ARCashRcptEdit.ARCashRcptEditForm>().Single();
+                    Ui.Sheet(form, "filter");
+                    Button addNew = Ui.Find<Button>(Ui.Grid(form), "addNewBox");
+                    Ui.Click(addNew, 5, 5);
+                    Ui.Click(addNew, 5, 5);
+                    books = Ui.Books(form).Cast<System.Data.DataRowView>().Select(r => r["BookID"].ToString()).ToArray();
+                    Ui.Type(form, 0, "BookID", "TAX");
+                    Ui.Tool(form, "PrintTool");
+                    form.Close();
+                };
+                timer.Start();
+                new Ice.Lib.App.Launch { Session = ui.Session() }.Run(null);
+                Assert.Equal(new[] { "" }, books);
+                Assert.Contains("Column 'BookID' is constrained to be unique.", ui.Errors.ToString());
+                Assert.Contains("TAX  Tax Book", ui.Report());
+            }
+        }
+
+        [Fact]
         public void AKnownIDFillsTheRowAnUnknownOneIsRefusedAndABlankOneIsAllowed()
         {
             using (var ui = new Ui())

@@ -129,12 +129,19 @@ namespace Tests
         /// <summary>Types the character in the control, as the keyboard does.</summary>
         public static void Char(Control control, char c) { Send(control, Message.Create(control.Handle, 0x102, (IntPtr)c, IntPtr.Zero)); }
 
-        /// <summary>Clicks the control at that point with the left mouse button, as the mouse does.</summary>
+        /// <summary>Clicks the control at that point with the left mouse button, as the mouse does: the message loop's dispatch hands on the messages.</summary>
         public static void Click(Control control, int x, int y)
         {
             var point = (IntPtr)((y << 16) | x);
-            Send(control, Message.Create(control.Handle, 0x201, (IntPtr)1, point));
-            Send(control, Message.Create(control.Handle, 0x202, IntPtr.Zero, point));
+            Dispatch(control, 0x201, (IntPtr)1, point);
+            Dispatch(control, 0x202, IntPtr.Zero, point);
+        }
+
+        private static void Dispatch(Control control, int message, IntPtr wParam, IntPtr lParam)
+        {
+            MethodInfo dispatch = typeof(NativeWindow).GetMethod("WndProc", BindingFlags.Static | BindingFlags.NonPublic);
+            dispatch.Invoke(null, new object[] { control.Handle, Enum.ToObject(dispatch.GetParameters()[1].ParameterType, message), wParam, lParam });
+            Application.DoEvents();
         }
 
         /// <summary>The control that has the keyboard.</summary>

@@ -35,8 +35,10 @@ namespace Ice.Lib.Framework
             return lForm;
         }
 
+        /// <summary>Shows the form and runs its message loop; an error that an event raises goes to the error box, and the form stays open.</summary>
         public void Run(LaunchFormOptions options)
         {
+            Application.ThreadException += (sender, e) => ExceptionBox.Show(e.Exception);
             Application.Run(Show(options));
         }
     }
