@@ -106,6 +106,11 @@ namespace Tests
                 Assert.Equal("G7", Ui.Param(form)["CurrentGroupID"]);
                 Assert.Equal(new[] { "O'NEIL", "TAX" }, Ui.Books(form).Cast<System.Data.DataRowView>().Select(r => r["BookID"]));
                 Assert.Equal("Some Selected", Ui.Detail(form).txtBooks.Text);
+
+                var adapter = Ui.Field<Erp.Adapters.ARCashRcptEditAdapter>(Ui.Trans(form), "adapter");
+                adapter.clearData();
+                adapter.GetParamsFromAgent("Agent1", 1, 1);
+                Assert.Equal("nightly", adapter.ReportData.ARCashRcptEditParam.Rows[0]["TaskNote"]);
             }
         }
 

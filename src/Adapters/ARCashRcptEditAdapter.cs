@@ -118,9 +118,9 @@ namespace Erp.Adapters
             try
             {
                 tmpData = reportBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
-                // Agent parameters replace the current data only when a parameter row already
-                // exists. Otherwise the fetched data is dropped.
-                if (reportData.ARCashRcptEditParam.Count > 0)
+                // Agent parameters replace the current data only when the fetched data holds a
+                // parameter row. Otherwise the current data is kept.
+                if (tmpData.ARCashRcptEditParam.Count > 0)
                 {
                     reportData.Clear();
                     reportData.Merge(tmpData, false, MissingSchemaAction.Ignore);
