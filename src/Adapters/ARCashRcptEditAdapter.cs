@@ -111,13 +111,13 @@ namespace Erp.Adapters
             return ok;
         }
 
-        public bool GetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        public bool GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             ARCashRcptEditDataSet tmpData;
             bool ok = true;
             try
             {
-                tmpData = reportBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+                tmpData = reportBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
                 // Agent parameters replace the current data only when the fetched data holds a
                 // parameter row. Otherwise the current data is kept.
                 if (tmpData.ARCashRcptEditParam.Count > 0)
@@ -167,13 +167,13 @@ namespace Erp.Adapters
             return ok;
         }
 
-        public bool SubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        public bool SubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             bool ok = true;
             try
             {
                 // This process name must match the one passed in SaveProcessTask.
-                reportBO.SubmitToAgent(reportData, agentID, angetSchedNum, agentTaskNum, "Erp.UIRpt.ARCashRcptEdit");
+                reportBO.SubmitToAgent(reportData, agentID, agentSchedNum, agentTaskNum, "Erp.UIRpt.ARCashRcptEdit");
 
             }
 

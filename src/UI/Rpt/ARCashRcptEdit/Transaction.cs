@@ -143,17 +143,17 @@ namespace Erp.UI.Rpt.ARCashRcptEdit
         /// Set up for submit and then submit the report to the agent
         /// </summary>
         /// <param name="agentID"></param>
-        /// <param name="angetSchedNum"></param>
+        /// <param name="agentSchedNum"></param>
         /// <param name="agentTaskNum"></param>
-        protected override void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             preSubmit();
-            adapter.SubmitToAgent(agentID, angetSchedNum, agentTaskNum);
+            adapter.SubmitToAgent(agentID, agentSchedNum, agentTaskNum);
         }
 
-        protected override void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
-            adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
             // The task's BookIDList is loaded into the book list, as for defaults and process tasks.
             if (ReportParmsView.dataView.Count > 0)
             {
