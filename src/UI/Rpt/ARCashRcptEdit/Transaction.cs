@@ -185,8 +185,7 @@ namespace Erp.UI.Rpt.ARCashRcptEdit
 
         protected override bool adapterGetDefaults()
         {
-            bool bCanceled = false;
-            bCanceled = adapter.GetDefaults();
+            bool ok = adapter.GetDefaults();
             // Books are reloaded only when the defaults left a parameter row to read BookIDList
             // from.
             if (ReportParmsView.dataView.Count > 0)
@@ -195,7 +194,7 @@ namespace Erp.UI.Rpt.ARCashRcptEdit
                 ReportParmsView.Notify(new EpiNotifyArgs(this, ReportParmsView.Row, ReportParmsView.Column));
             }
             // The adapter returns true unless it throws, so this is true on every normal return.
-            return bCanceled;
+            return ok;
 
         }
         /// <summary>
@@ -226,8 +225,7 @@ namespace Erp.UI.Rpt.ARCashRcptEdit
         private void preSubmit()
         {
 
-            string strBookIDs = "";
-            strBookIDs = EpiReportFunctions.CreateList(dsBookList.GLBookList, "BookID");
+            string strBookIDs = EpiReportFunctions.CreateList(dsBookList.GLBookList, "BookID");
             TranBeginEdit();
             // loadParms hands this same column back to LookupBooks, which splits it on "~".
             ReportParmsView.dataView[ReportParmsView.Row]["BookIDList"] = strBookIDs;
@@ -237,9 +235,7 @@ namespace Erp.UI.Rpt.ARCashRcptEdit
 
         protected override bool adapterGetNewParameters()
         {
-            bool bOK = true;
-            bOK = adapter.GetNewParameters();
-            return bOK;
+            return adapter.GetNewParameters();
         }
 
 
