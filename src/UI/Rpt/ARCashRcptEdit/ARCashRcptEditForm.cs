@@ -667,8 +667,8 @@ namespace Erp.UI.Rpt.ARCashRcptEdit
 
                 // New adds a book row only while the books sheet is active. On any other sheet it
                 // does nothing.
-                string ss = Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(this.mainPanel1);
-                if (ss == "BooksPanel")
+                string sheetKey = Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(this.mainPanel1);
+                if (sheetKey == "BooksPanel")
                 {
                     trans.GetNewRecord("BookList");
                 }
@@ -871,8 +871,8 @@ namespace Erp.UI.Rpt.ARCashRcptEdit
             // ID first and then load the process task's parameters.
             if (LaunchFormOpts != null && LaunchFormOpts is Ice.UI.FormFunctions.ProcessArgs)
             {
-                Ice.UI.FormFunctions.ProcessArgs SBProcessArgsVar = (Ice.UI.FormFunctions.ProcessArgs)this.LaunchFormOpts;
-                trans.GetParamTaskDef(SBProcessArgsVar.processCompany, SBProcessArgsVar.processSystemCode, SBProcessArgsVar.processID, SBProcessArgsVar.taskNum);
+                Ice.UI.FormFunctions.ProcessArgs processArgs = (Ice.UI.FormFunctions.ProcessArgs)this.LaunchFormOpts;
+                trans.GetParamTaskDef(processArgs.processCompany, processArgs.processSystemCode, processArgs.processID, processArgs.taskNum);
             }
         }
 
